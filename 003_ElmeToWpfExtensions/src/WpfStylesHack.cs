@@ -1,0 +1,5 @@
+namespace ElmeTo.Wpf.Extensions;
+
+public class WpfStylesHack
+{
+}

@@ -1,0 +1,57 @@
+using Autodesk.Revit.DB;
+using ElmeTo.Revit.FramingExtensions4D.Classes.DataClasses.Profile;
+
+namespace ElmeTo.Revit.FramingExtensions4D.Classes.Utils
+{
+    public class StandartLeftRightSetter : ILeftRightSetter
+    {
+        private readonly bool _bottom;
+        private readonly bool _rotateBySlope;
+        private readonly XYZ _bottomToTopDirection;
+        /// <summary>
+        /// Always true here, so both methods always set a flag.
+        /// </summary>
+        private readonly bool setLeftRightInPerpendicularJoins = true;
+
+        public StandartLeftRightSetter(bool bottom, bool rotateBySlope, XYZ bottomToTopDirection)
+        {
+            _bottom = bottom;
+            _rotateBySlope = rotateBySlope;
+            _bottomToTopDirection = bottomToTopDirection;
+        }
+
+        public void CurrentIsPerpendicularSetNext<T>(T current, T next) where T : ProfileSegment
+        {
+            if (setLeftRightInPerpendicularJoins)
+            {
+                // A 90-degree pitch on the current member marks the next one's left end; any other
+                // pitch makes it a T-connection start.
+                if (MitterByParameters.IsAngle90(current.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
+                {
+                    next.IsEndLeft = true;
+                }
+                else
+                {
+                    next.IsTConnectionStart = true;
+                }
+            }
+        }
+
+        public void NextIsPerpendicularSetCurrent<T>(T current, T next) where T : ProfileSegment
+        {
+            if (setLeftRightInPerpendicularJoins)
+            {
+                // The test is inverted against the other method: a non-90-degree pitch on next
+                // marks current's right end, a 90-degree pitch its T-connection end.
+                if (!MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
+                {
+                    current.IsEndRight = true;
+                }
+                else
+                {
+                    current.IsTConnectionEnd = true;
+                }
+            }
+        }
+    }
+}

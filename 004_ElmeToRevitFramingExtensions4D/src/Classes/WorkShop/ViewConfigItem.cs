@@ -1,0 +1,68 @@
+using ElmeTo.ElementUtils;
+using ElmeTo.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
+using ElmeTo.WorkshopDrawings.Assembly.Log;
+using Autodesk.Revit.DB;
+
+namespace ElmeTo.Revit.FramingExtensions4D.Classes.WorkShop
+{
+    public class ViewConfigItem
+    {
+        public bool SetViewName(View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
+        {
+            #region Set name and any error handle
+            try
+            {
+                if (view != default && !string.IsNullOrWhiteSpace(viewNamePrefix + name))
+                {
+                    if (tryToSetOtherNameIfFailedToSetPassedOne)
+                    {
+                        string name5suffix = name;
+                        string baseSuffix = name5suffix;
+                        while (baseSuffix.Length > 1 && char.IsDigit(baseSuffix[baseSuffix.Length - 1])) baseSuffix = baseSuffix.Substring(0, baseSuffix.Length - 1);
+                        for (int k = 1; k <= 50; k++)
+                        {
+                            try
+                            {
+                                view.SetViewName(viewNamePrefix + name5suffix);
+                                // The name is checked by reading it back, not only by the absence
+                                // of an exception.
+                                if (view.GetViewName() == viewNamePrefix + name5suffix) break;
+                                else
+                                {
+                                    // A space is added before the counter, so base "Section" with
+                                    // k = 2 gives "Section 2".
+                                    if (baseSuffix[baseSuffix.Length - 1] != ' ') baseSuffix += " ";
+                                    name5suffix = baseSuffix + k.ToString();
+                                }
+                            }
+                            catch
+                            {
+                                // After an exception the counter is appended directly to the
+                                // requested name with no space, e.g. "Plan" gives "Plan1".
+                                name5suffix = name + k.ToString();
+                            }
+                        }
+                    }
+                    else
+                    {
+                        view.SetViewName(viewNamePrefix + name);
+                    }
+
+                    // This compares against the requested name, so a numbered alternative that was
+                    // applied still returns false.
+                    if (view.GetViewName() != viewNamePrefix + name)
+                    {
+                        if (addErrorsToLog) AssemblyErrorLoger.Log(ReportItemType.Error, view, string.Format(Resources.ML.SmartAssembliesML.GetString(Resources.ML.SmartAssemblies.warnSettingAssemblyViewNameFailed), viewNamePrefix + name));
+                        return false;
+                    }
+                }
+            }
+            catch
+            {
+            }
+            #endregion
+            // An exception thrown outside the retry loop is swallowed and also reaches this true.
+            return true;
+        }
+    }
+}

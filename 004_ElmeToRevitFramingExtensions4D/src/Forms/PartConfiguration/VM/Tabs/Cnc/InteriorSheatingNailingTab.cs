@@ -1,0 +1,35 @@
+using ElmeTo.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
+using ElmeTo.Revit.FramingExtensions4D.Classes.Utils;
+using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Tabs.Cnc;
+using ElmeTo.Revit.FramingExtensions4D.MlCodes;
+
+namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
+
+public class InteriorSheatingNailingTab : MouseMoveChangeImageTabBase
+{
+    /// <summary>
+    /// Takes the localization keys and fallback captions from the caller, so one class can serve
+    /// several nailing tabs with different captions.
+    /// </summary>
+    public InteriorSheatingNailingTab(string displayNameMlCode, string displayNameDefault,
+        string groupBoxNameMlCode, string groupBoxNameDefault)
+    {
+        TAG = "InteriorSheatingNailingTab";
+        DisplayName = FramingLocalizationUtils.GetString(displayNameMlCode, displayNameDefault);
+
+        GroupBoxDisplayName = FramingLocalizationUtils.GetString(groupBoxNameMlCode, groupBoxNameDefault);
+
+        BaseImagePath =
+            "pack://application:,,,/ElmeTo.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\CNC\\";
+        BaseImageName = "CNC_Nailing_Tab1";
+
+        SetDefaultImages();
+    }
+
+    /// <summary>
+    /// Has no body. Calling it does not change the images.
+    /// </summary>
+    public void RefreshTabImages(AdvancedConfigVM settings)
+    {
+    }
+}

@@ -1,0 +1,37 @@
+using ElmeTo.CommonControls.UI.TreeConfiguration.Classes;
+using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using ElmeTo.Wpf.Extensions.Base;
+using ElmeTo.Wpf.Extensions.EventsHandlers.WeakAction;
+using Ac.Mui;
+
+namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L;
+
+/// <summary>
+/// L Outer Corner inner Sheathing
+/// </summary>
+public class LOutterCornerInnerTabProvider : MouseMoveChangeImageTabBase
+{
+    /// <summary>
+    /// Read nowhere in the shown code. The tab uses the same TAG as the other corner tabs and loads
+    /// its images from Outer-Corner-Inner-Sheating.
+    /// </summary>
+    public bool IsModification { get; set; }
+
+    public LOutterCornerInnerTabProvider()
+    {
+        TAG = "PartConnectionSettingsWithSecondaryTab";
+        DisplayName = Localization.GetString("globalCaptionOuterInnerSheating");
+
+        BaseImagePath =
+            "pack://application:,,,/ElmeTo.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\L\\Outer-Corner-Inner-Sheating\\";
+        BaseImageName = "LConnectionTree_Tab1";
+        SetDefaultImages();
+    }
+
+    /// <summary>
+    /// Has no body. Calling it does not change the images.
+    /// </summary>
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+    }
+}

@@ -1,0 +1,32 @@
+using ElmeTo.CommonControls.UI.TreeConfiguration.Classes;
+using ElmeTo.Revit.FramingExtensions4D.Classes.Utils;
+using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Tabs.Shared;
+using ElmeTo.Wpf.Extensions.Base;
+using ElmeTo.Wpf.Extensions.EventsHandlers.WeakAction;
+using Ac.Mui;
+
+namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
+
+/// <summary>
+/// Inner sheathing tab for additional opening offset. It shares the layout images Tab1 with the
+/// other inner layout tabs, and the caption fallback is empty.
+/// </summary>
+public class AdditionalOpeningOffsetInnerTabProvider : MouseMoveChangeImageTabBase
+{
+    public AdditionalOpeningOffsetInnerTabProvider()
+    {
+        TAG = "AdditionalOpeningOffsetTab";
+        DisplayName = FramingLocalizationUtils.GetString("globalCaptionInnerSheating", "");
+        BaseImagePath =
+            "pack://application:,,,/ElmeTo.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+        BaseImageName = "Sheathing_LayoutTree_Tab1";
+        SetDefaultImages();
+    }
+
+    /// <summary>
+    /// Has no body. Calling it does not change the images.
+    /// </summary>
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+    }
+}

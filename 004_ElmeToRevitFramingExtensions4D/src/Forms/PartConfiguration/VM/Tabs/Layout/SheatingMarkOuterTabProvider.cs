@@ -1,0 +1,33 @@
+using ElmeTo.CommonControls.UI.TreeConfiguration.Classes;
+using ElmeTo.Revit.FramingExtensions4D.Classes.Utils;
+using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Tabs.Shared;
+using ElmeTo.Wpf.Extensions.Base;
+using ElmeTo.Wpf.Extensions.EventsHandlers.WeakAction;
+using Ac.Mui;
+
+namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout;
+
+/// <summary>
+/// Outer sheathing mark tab. The inner and outer mark tabs share the TAG "SheatingMarkTab" and
+/// differ by caption and image name.
+/// </summary>
+public class SheatingMarkOuterTabProvider : MouseMoveChangeImageTabBase
+{
+    public SheatingMarkOuterTabProvider()
+    {
+        TAG = "SheatingMarkTab";
+        DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+
+        BaseImagePath =
+            "pack://application:,,,/ElmeTo.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+        BaseImageName = "Sheathing_LayoutTree_Tab2";
+        SetDefaultImages();
+    }
+
+    /// <summary>
+    /// Has no body. Calling it does not change the images.
+    /// </summary>
+    public void RefreshTabImages(SheathingConfigurationVM settings)
+    {
+    }
+}

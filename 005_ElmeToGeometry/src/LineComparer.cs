@@ -1,0 +1,26 @@
+using Autodesk.Revit.DB;
+using System.Collections.Generic;
+
+namespace ElmeTo.Geometry
+{
+    public class LineComparer : IEqualityComparer<Line>
+    {
+        public bool Equals(Line x, Line y)
+        {
+            return LineUtils.AreLinesEqual(x, y);
+        }
+
+        public int GetHashCode(Line obj)
+        {
+            try
+            {
+                // Hash joins both end points' text in order, so lines with swapped ends may hash
+                // apart even if Equals matches them.
+                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+            }
+            catch { }
+            // Fallback keeps hashing from throwing when end points can't be read.
+            return obj.GetHashCode();
+        }
+    }
+}
