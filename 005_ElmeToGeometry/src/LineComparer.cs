@@ -14,9 +14,8 @@ namespace ElmeTo.Geometry
         {
             try
             {
-                // Hash joins both end points' text in order, so lines with swapped ends may hash
-                // apart even if Equals matches them.
-                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1).ToString()).GetHashCode();
+                // Hash combines both end points' text without order, as Equals matches swapped ends.
+                return CurveUtils.GetEndPoint(obj, 0).ToString().GetHashCode() ^ CurveUtils.GetEndPoint(obj, 1).ToString().GetHashCode();
             }
             catch { }
             // Fallback keeps hashing from throwing when end points can't be read.

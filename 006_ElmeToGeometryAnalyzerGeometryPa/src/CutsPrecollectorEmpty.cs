@@ -1,5 +1,3 @@
-using ElmeTo.ElementUtils.Utilities.Helpers;
-using ElmeTo.Geometry.Structures;
 using ElmeTo.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using ElmeTo.GeometryAnalyzer.Models;
 using Autodesk.Revit.DB;

@@ -1,0 +1,18 @@
+using Autodesk.Revit.DB;
+
+namespace ElmeTo.Geometry
+{
+    public static class LineUtils
+    {
+        /// <summary>
+        /// Two lines are equal when they have the same two end points, in either order.
+        /// </summary>
+        public static bool AreLinesEqual(Line a, Line b)
+        {
+            XYZ a0 = CurveUtils.GetEndPoint(a, 0), a1 = CurveUtils.GetEndPoint(a, 1);
+            XYZ b0 = CurveUtils.GetEndPoint(b, 0), b1 = CurveUtils.GetEndPoint(b, 1);
+            return (a0.IsAlmostEqualTo(b0) && a1.IsAlmostEqualTo(b1))
+                || (a0.IsAlmostEqualTo(b1) && a1.IsAlmostEqualTo(b0));
+        }
+    }
+}

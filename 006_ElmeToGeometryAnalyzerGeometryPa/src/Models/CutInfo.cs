@@ -1,0 +1,6 @@
+namespace ElmeTo.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+}

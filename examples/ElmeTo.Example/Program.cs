@@ -1,0 +1,38 @@
+using System;
+using System.Linq;
+using Autodesk.Revit.DB;
+using Autodesk.Revit.DB.Mechanical;
+using ElmeTo.Common.ValueProviders.Implementations.ElementValues;
+using ElmeTo.Geometry;
+using ElmeTo.MepUtils;
+using ElmeTo.Revit.Extentions.Forms;
+
+namespace ElmeTo.Example
+{
+    /// <summary>
+    /// Does the host's part: builds a small stand-in document and calls a few library jobs.
+    /// </summary>
+    public static class Program
+    {
+        public static void Main()
+        {
+            var doc = new Document();
+            var elbow = new FamilyInstance(doc) { MEPModel = new MechanicalFitting { PartType = PartType.Elbow } };
+            var tee = new FamilyInstance(doc) { MEPModel = new MechanicalFitting() };
+            new FamilySymbol(doc);
+            new FamilySymbol(doc);
+
+            var instances = new ElementsProviderOfType(typeof(FamilyInstance)).Provide(doc);
+            Console.WriteLine("Family instances: " + string.Join(", ", instances.Select(e => e.Id)));
+
+            var a = new XYZ(0, 0, 0);
+            var b = new XYZ(3, 4, 0);
+            Console.WriteLine("Swapped lines equal: " + new LineComparer().Equals(Line.CreateBound(a, b), Line.CreateBound(b, a)));
+
+            Console.WriteLine("IsElbow: element " + elbow.Id + " " + ElbowUtils.IsElbow(elbow) + ", element " + tee.Id + " " + ElbowUtils.IsElbow(tee));
+
+            var failures = new FailuresAccessor(new[] { new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB) });
+            Console.WriteLine("Cannot make type: " + new CantReplaceWarningSwallower().PreprocessFailures(failures));
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for Revit's API (Revit, the host CAD program, is not rebuilt): only what the parts call.
+namespace Autodesk.Revit.DB
+{
+    public enum FailureProcessingResult
+    {
+        Continue,
+        ProceedWithRollBack
+    }
+
+    public enum FailureResolutionType
+    {
+        Default
+    }
+}

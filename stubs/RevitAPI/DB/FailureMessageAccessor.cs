@@ -1,0 +1,15 @@
+// Stand-in for Revit's API (Revit, the host CAD program, is not rebuilt): only what the parts call.
+namespace Autodesk.Revit.DB
+{
+    public class FailureMessageAccessor
+    {
+        private readonly FailureDefinitionId _failureDefinitionId;
+
+        public FailureMessageAccessor(FailureDefinitionId failureDefinitionId)
+        {
+            _failureDefinitionId = failureDefinitionId;
+        }
+
+        public FailureDefinitionId GetFailureDefinitionId() => _failureDefinitionId;
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for Revit's API (Revit, the host CAD program, is not rebuilt): only what the parts call.
+namespace Autodesk.Revit.DB
+{
+    public class FamilyInstance : Element
+    {
+        public FamilyInstance(Document document) : base(document)
+        {
+        }
+
+        public MEPModel MEPModel { get; set; }
+    }
+}

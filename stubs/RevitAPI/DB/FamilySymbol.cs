@@ -1,0 +1,10 @@
+// Stand-in for Revit's API (Revit, the host CAD program, is not rebuilt): only what the parts call.
+namespace Autodesk.Revit.DB
+{
+    public class FamilySymbol : Element
+    {
+        public FamilySymbol(Document document) : base(document)
+        {
+        }
+    }
+}

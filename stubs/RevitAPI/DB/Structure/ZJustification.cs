@@ -1,0 +1,11 @@
+// Stand-in for Revit's API (Revit, the host CAD program, is not rebuilt): only what the parts call.
+namespace Autodesk.Revit.DB.Structure
+{
+    public enum ZJustification
+    {
+        Top,
+        Center,
+        Origin,
+        Bottom
+    }
+}
