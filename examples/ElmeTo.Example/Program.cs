@@ -6,6 +6,7 @@ using ElmeTo.Common.ValueProviders.Implementations.ElementValues;
 using ElmeTo.Geometry;
 using ElmeTo.MepUtils;
 using ElmeTo.Revit.Extentions.Forms;
+using ElmeTo.Utilities.AppDomainUtils;
 
 namespace ElmeTo.Example
 {
@@ -14,6 +15,12 @@ namespace ElmeTo.Example
     /// </summary>
     public static class Program
     {
+        public class Settings
+        {
+            public string Name { get; set; }
+            public int Count { get; set; }
+        }
+
         public static void Main()
         {
             var doc = new Document();
@@ -33,6 +40,11 @@ namespace ElmeTo.Example
 
             var failures = new FailuresAccessor(new[] { new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB) });
             Console.WriteLine("Cannot make type: " + new CantReplaceWarningSwallower().PreprocessFailures(failures));
+
+            ApplicationData.SerializeXml(new Settings { Name = "Wall frame", Count = 3 }, "example.xml");
+            var settings = (Settings)ApplicationData.DeserializeXml(typeof(Settings), "example.xml");
+            Console.WriteLine("Settings read back: " + settings.Name + ", " + settings.Count + " (" + ApplicationData.GetFilePath("example.xml") + ")");
+            ApplicationData.DeleteFile("example.xml");
         }
     }
 }

@@ -3,7 +3,6 @@ using System.IO;
 using ElmeTo.Utilities.FileUtils;
 using ElmeTo.Utilities.Properties;
 using ElmeTo.Utilities.SerializationUtils;
-using ElmeTo.Utilities.ValuesInit;
 
 namespace ElmeTo.Utilities.AppDomainUtils
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using ElmeTo.Utilities.FileUtils;
-using ElmeTo.Utilities.ValuesInit;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
 

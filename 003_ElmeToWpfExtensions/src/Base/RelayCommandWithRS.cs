@@ -1,0 +1,28 @@
+using System;
+using System.Windows.Input;
+
+namespace ElmeTo.Wpf.Extensions.Base
+{
+    /// <summary>
+    /// Command over an action; its CanExecuteChanged follows CommandManager.RequerySuggested.
+    /// </summary>
+    public class RelayCommandWithRS : ICommand
+    {
+        private readonly Action<object> _execute;
+
+        public RelayCommandWithRS(Action<object> execute)
+        {
+            _execute = execute;
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add => CommandManager.RequerySuggested += value;
+            remove => CommandManager.RequerySuggested -= value;
+        }
+
+        public bool CanExecute(object parameter) => true;
+
+        public void Execute(object parameter) => _execute(parameter);
+    }
+}
