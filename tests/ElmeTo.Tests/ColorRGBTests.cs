@@ -14,6 +14,7 @@ namespace ElmeTo.Tests
         [InlineData(4 / 6.0, 0, 0, 255)]
         [InlineData(5 / 6.0, 255, 0, 255)]
         [InlineData(1 / 12.0, 255, 128, 0)]
+        [InlineData(1.0, 255, 0, 0)]
         public void FromHSL_GivesTheColourOfEachHueSector(double hue, int r, int g, int b)
         {
             Color color = ColorRGB.FromHSL(hue, 1, 0.5);

@@ -61,9 +61,9 @@ namespace ElmeTo.Utilities.ColorUtilities
                 var fMin = L + L - fMax;
                 var fChroma = (fMax - fMin) / fMax;
 
-                // H is expected in 0..1; scaling by 6 picks one of six hue sectors. H=1.0 gives
-                // sector 6, which matches no case and leaves the grey value L in all channels.
-                H = H * 6.0;
+                // H is expected in 0..1; scaling by 6 picks one of six hue sectors. H=1.0 is the
+                // same hue as 0 and wraps to sector 0.
+                H = H % 1.0 * 6.0;
                 var sector = (int)H;
                 var fmod = H - sector;
                 var fTemp = fMax * fChroma * fmod;
