@@ -6,6 +6,8 @@ using ElmeTo.Common.ValueProviders.Implementations.ElementValues;
 using ElmeTo.Geometry;
 using ElmeTo.MepUtils;
 using ElmeTo.Revit.Extentions.Forms;
+using ElmeTo.Revit.FramingExtensions4D;
+using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 using ElmeTo.Utilities.AppDomainUtils;
 
 namespace ElmeTo.Example
@@ -45,6 +47,13 @@ namespace ElmeTo.Example
             var settings = (Settings)ApplicationData.DeserializeXml(typeof(Settings), "example.xml");
             Console.WriteLine("Settings read back: " + settings.Name + ", " + settings.Count + " (" + ApplicationData.GetFilePath("example.xml") + ")");
             ApplicationData.DeleteFile("example.xml");
+
+            foreach (var host in new[] { global_types.FRAME_HOST_TYPE.WOOD, global_types.FRAME_HOST_TYPE.FLOOR })
+            {
+                GLOBAL_STATE.FRAME_HOST_TYPE = host;
+                var tab = new CncNailingTab();
+                Console.WriteLine("Tab \"" + tab.DisplayName + "\" on a " + host + " host: " + tab.TabInnerImage + " | " + tab.TabOutterImage);
+            }
         }
     }
 }

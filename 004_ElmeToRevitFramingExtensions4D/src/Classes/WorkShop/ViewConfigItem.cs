@@ -1,5 +1,4 @@
 using ElmeTo.ElementUtils;
-using ElmeTo.Revit.FramingExtensions4D.Forms.AssemblyErrorReport;
 using ElmeTo.WorkshopDrawings.Assembly.Log;
 using Autodesk.Revit.DB;
 
@@ -45,7 +44,8 @@ namespace ElmeTo.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                     else
                     {
-                        view.SetViewName(viewNamePrefix + name);
+                        // A refused name leaves the view as it was; the check below reports it.
+                        try { view.SetViewName(viewNamePrefix + name); } catch { }
                     }
 
                     // This compares against the requested name, so a numbered alternative that was
@@ -61,7 +61,7 @@ namespace ElmeTo.Revit.FramingExtensions4D.Classes.WorkShop
             {
             }
             #endregion
-            // An exception thrown outside the retry loop is swallowed and also reaches this true.
+            // An exception thrown while reading the name back is swallowed and also reaches this true.
             return true;
         }
     }

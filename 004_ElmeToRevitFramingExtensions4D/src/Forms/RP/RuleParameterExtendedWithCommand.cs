@@ -1,6 +1,5 @@
 using System.Windows.Input;
 using System.Xml.Serialization;
-using ElmeTo.CommonControls.Forms.Rule;
 
 namespace ElmeTo.Revit.FramingExtensions4D.Forms.RP;
 

@@ -6,16 +6,10 @@ using Autodesk.Revit.UI.Selection;
 using ElmeTo.Common.ValueProviders.Interfaces;
 using ElmeTo.ElementUtils;
 using ElmeTo.ElementUtils.SelectionFilter;
-using ElmeTo.Wpf.Extensions.Commands;
-using ElmeTo.Wpf.Extensions.WindowsManagementHelper;
-using ElmeTo.Revit.UnitUtilities;
 using System.Collections.Generic;
 using System.Linq;
 
-using static ElmeTo.Utilities.RevitUtils;
-using static ElmeTo.Utilities.UI.Output;
 using System.Windows;
-using ElmeTo.Repository.Services;
 
 namespace ElmeTo.Revit.FramingExtensions4D.Classes.DataClasses.BeamsFromModelLines
 {
@@ -28,7 +22,7 @@ namespace ElmeTo.Revit.FramingExtensions4D.Classes.DataClasses.BeamsFromModelLin
         private readonly UIDocument _uiDoc;
         public ModelLinesFromModelProvider(UIDocument uiDoc) { _uiDoc = uiDoc; }
         public IEnumerable<ModelLine> Provide()
-            => SelectionUtils.PromptUserToSelectInModelMulti(_uiDoc, ObjectType.Element, new ModelLineFilter(), Localization.GetString("globalCaptionSelectModelLines"))
+            => SelectionUtils.PromptUserToSelectInModelMulti(_uiDoc, ObjectType.Element, new ModelLineFilter(), Ac.Mui.Localization.GetString("globalCaptionSelectModelLines"))
         .Cast<ModelLine>();
     }
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Input;
 using System.Xml.Serialization;
 using ElmeTo.CommonControls.UI.TreeConfiguration.Classes;
-using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using ElmeTo.Wpf.Extensions.Base;
 using ElmeTo.Wpf.Extensions.EventsHandlers.WeakAction;
 

@@ -1,14 +1,9 @@
 using ElmeTo.Revit.FramingExtensions4D.Classes.CNC;
 using ElmeTo.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using ElmeTo.Revit.FramingExtensions4D.Classes.Utils;
-using ElmeTo.Revit.FramingExtensions4D.Forms.CNCConfiguration.VM;
-using ElmeTo.Revit.FramingExtensions4D.Forms.CncConfigurationBoxSettings;
-using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Tabs.Cnc;
 using ElmeTo.Wpf.Extensions.Base;
 using ElmeTo.Wpf.Extensions.EventsHandlers.WeakAction;
 using Autodesk.Revit.DB;
-using CncInterface.Classes.UserOptions;
-using framing_dimensioning.classes._3d_parts.nailing;
 
 namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 

@@ -1,7 +1,5 @@
 using ElmeTo.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using ElmeTo.Revit.FramingExtensions4D.Classes.Utils;
-using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Tabs.Cnc;
-using ElmeTo.Revit.FramingExtensions4D.MlCodes;
 
 namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 

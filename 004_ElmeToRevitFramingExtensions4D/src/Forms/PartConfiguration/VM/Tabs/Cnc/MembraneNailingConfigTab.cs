@@ -1,13 +1,7 @@
 using ElmeTo.Revit.FramingExtensions4D.Classes.Utils;
-using ElmeTo.Revit.FramingExtensions4D.Forms.CncConfigurationBoxSettings;
-using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Tabs.Cnc;
 using ElmeTo.Wpf.Extensions.Base;
 using ElmeTo.Wpf.Extensions.EventsHandlers.WeakAction;
-using framing_dimensioning.classes._3d_parts.nailing;
 using ElmeTo.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
-using ElmeTo.Revit.FramingExtensions4D.Forms.CNCConfiguration.VM;
-using ElmeTo.Revit.FramingExtensions4D.MlCodes;
-using CncInterface.Classes.UserOptions;
 
 namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 

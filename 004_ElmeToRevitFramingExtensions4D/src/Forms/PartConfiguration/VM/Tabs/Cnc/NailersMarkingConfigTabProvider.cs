@@ -1,11 +1,8 @@
 using ElmeTo.CommonControls.UI.TreeConfiguration.Classes;
 using ElmeTo.Revit.FramingExtensions4D.Classes.Utils;
-using ElmeTo.Revit.FramingExtensions4D.Forms.CncConfigurationBoxSettings;
-using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Tabs.Cnc;
 using ElmeTo.Wpf.Extensions.Base;
 using ElmeTo.Wpf.Extensions.EventsHandlers.WeakAction;
 using ElmeTo.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
-using ElmeTo.Revit.FramingExtensions4D.Forms.CNCConfiguration.VM;
 
 namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc;
 

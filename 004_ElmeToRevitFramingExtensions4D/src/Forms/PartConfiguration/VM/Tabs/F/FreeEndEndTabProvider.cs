@@ -1,9 +1,7 @@
 using ElmeTo.CommonControls.UI.TreeConfiguration.Classes;
-using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using ElmeTo.Wpf.Extensions.Base;
 using ElmeTo.Wpf.Extensions.EventsHandlers.WeakAction;
 using Ac.Mui;
-using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Visualization;
 
 namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
 

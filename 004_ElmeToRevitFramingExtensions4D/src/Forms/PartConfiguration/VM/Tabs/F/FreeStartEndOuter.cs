@@ -1,6 +1,4 @@
 using ElmeTo.CommonControls.UI.TreeConfiguration.Classes;
-using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
-using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Visualization;
 using ElmeTo.Wpf.Extensions.Base;
 using ElmeTo.Wpf.Extensions.EventsHandlers.WeakAction;
 using Ac.Mui;

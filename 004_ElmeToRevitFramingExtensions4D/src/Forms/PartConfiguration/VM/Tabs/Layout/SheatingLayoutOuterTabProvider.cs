@@ -1,6 +1,5 @@
 using ElmeTo.CommonControls.UI.TreeConfiguration.Classes;
 using ElmeTo.Revit.FramingExtensions4D.Classes.Utils;
-using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View.Tabs.Shared;
 using ElmeTo.Wpf.Extensions.Base;
 using ElmeTo.Wpf.Extensions.EventsHandlers.WeakAction;
 using Ac.Mui;

@@ -1,5 +1,4 @@
 using ElmeTo.CommonControls.UI.TreeConfiguration.Classes;
-using ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using ElmeTo.Wpf.Extensions.Base;
 using ElmeTo.Wpf.Extensions.EventsHandlers.WeakAction;
 using Ac.Mui;

@@ -1,0 +1,6 @@
+namespace ElmeTo.Revit.FramingExtensions4D.Classes.DataClasses
+{
+    public class LineBeamAndSegmentUID
+    {
+    }
+}

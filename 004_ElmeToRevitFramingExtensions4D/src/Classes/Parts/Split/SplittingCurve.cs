@@ -1,0 +1,6 @@
+namespace ElmeTo.Revit.FramingExtensions4D.Classes.Parts.Split
+{
+    public class SplittingCurve
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ElmeTo.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+    }
+}

@@ -1,0 +1,5 @@
+namespace ElmeTo.Revit.FramingExtensions4D.Frame.Layers;
+
+public enum FrameLayerType
+{
+}

@@ -1,0 +1,7 @@
+namespace ElmeTo.WorkshopDrawings.Assembly.Log
+{
+    public enum ReportItemType
+    {
+        Error
+    }
+}
