@@ -12,8 +12,8 @@ public static class Preloader
     {
         // Each discarded instance forces its assembly to load now, so later screens skip
         // first-time loading; the objects themselves are never used.
-        _ = new ElmeTo.Wpf.Extensions.WpfStylesPreload();
-        _ = new ElmeTo.Wpf.Styles.WpfStylesPreload();
+        _ = new ElmeTo.Wpf.Extensions.WpfStylesHack();
+        _ = new ElmeTo.Wpf.Styles.WpfStylesHack();
         _ = new Controls.Preload();
         _ = new Common.Preload();
         

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using ElmeTo.Wpf.TemplateSelectors.SelectUniversal.Enumerations;
-using ElmeTo.Wpf.TemplateSelectors.SelectUniversal.Template.Enumerations;
 using Visibility = System.Windows.Visibility;
 
 namespace ElmeTo.Revit.FramingExtensions4D.Classes.Library.View

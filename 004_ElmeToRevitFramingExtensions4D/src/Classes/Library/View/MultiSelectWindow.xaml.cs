@@ -2,7 +2,6 @@ using System.CodeDom;
 using System.Windows;
 using System.Windows.Controls;
 using ElmeTo.Wpf.Preload;
-using ElmeTo.Wpf.TemplateSelectors.SelectUniversal.Enumerations;
 using Microsoft.Win32;
 
 namespace ElmeTo.Revit.FramingExtensions4D.Classes.Library.View

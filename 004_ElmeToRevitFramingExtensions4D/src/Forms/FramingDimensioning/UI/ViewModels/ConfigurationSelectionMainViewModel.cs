@@ -1,0 +1,8 @@
+using ElmeTo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base;
+
+namespace ElmeTo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels
+{
+    public class ConfigurationSelectionMainViewModel : ViewModelBaseForDetails
+    {
+    }
+}
