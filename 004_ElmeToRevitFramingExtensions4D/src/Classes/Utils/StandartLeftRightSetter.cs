@@ -41,9 +41,9 @@ namespace ElmeTo.Revit.FramingExtensions4D.Classes.Utils
         {
             if (setLeftRightInPerpendicularJoins)
             {
-                // The test is inverted against the other method: a non-90-degree pitch on next
-                // marks current's right end, a 90-degree pitch its T-connection end.
-                if (!MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
+                // The mirror of the other method: a 90-degree pitch on next marks current's right
+                // end; any other pitch makes it a T-connection end.
+                if (MitterByParameters.IsAngle90(next.GetRealPitch(_rotateBySlope, _bottomToTopDirection), _bottom))
                 {
                     current.IsEndRight = true;
                 }

@@ -132,8 +132,9 @@ namespace ElmeTo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
         {
             var btnCollapse = sender as Button;
 
-            // When folded, restores the start width and title. Otherwise it folds to 59 and clears
-            // the title so the strip shows no caption.
+            // When folded, restores the start width and title (the passed one, else the caption
+            // the window had when first folded). Otherwise it folds to 59 and clears the title so
+            // the strip shows no caption.
             if (Width == _widthCollapsed)
             {
                 Width = _widthOnStart;
@@ -142,6 +143,7 @@ namespace ElmeTo.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
             }
             else
             {
+                _title ??= Title;
                 Width = _widthCollapsed;
                 (btnCollapse.Content as XamlImage).SetResourceReference(TemplateProperty, "Icon_ArrowsRight");
                 Title = "";
