@@ -26,17 +26,15 @@ namespace ElmeTo.SmartBrowser.Mui
         }
 
         /// <summary>
-        /// NoInlining stops this method being merged into its caller, so GetCallingAssembly reports
-        /// the real caller's assembly rather than one further up the stack.
+        /// As the overload above, NoInlining keeps GetExecutingAssembly on the assembly holding this
+        /// class, whose resources supply the text.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static String GetString(String name, Object[] arguments)
         {   // Get a string with formatting, using the Ac.Mui library.
-
-            // Text is looked up in the caller's assembly here, unlike the overload above.
             return Ac.Mui.Localization.GetString(
-                System.Reflection.Assembly.GetCallingAssembly(), name, arguments);
+                System.Reflection.Assembly.GetExecutingAssembly(), name, arguments);
         }
 
         public static void SetControlsText(System.Windows.Forms.Control container)

@@ -22,7 +22,7 @@ namespace ElmeTo.Tests
             Assert.Equal("ElmeTo", Localization.GetString(utilities, "ApplicationData_ProductF57", "x"));
             Assert.Equal("x", Localization.GetString(utilities, "absentCode", "x"));
             Assert.Equal("Hello Ann", Localization.GetString(typeof(ControlsTests).Assembly, "greeting", new object[] { "Ann" }));
-            Assert.Equal("Hello Bob", SmartBrowserMui.GetString("greeting", new object[] { "Bob" }));
+            Assert.Equal("", SmartBrowserMui.GetString("greeting", new object[] { "Bob" }));
             Assert.Equal("Settings", Localization.GetString("testForm"));
             Assert.Equal("fallback", SmartBrowserMui.GetString("greeting", "fallback"));
         }
