@@ -664,8 +664,8 @@ namespace ElmeTo.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Any failure, including a malformed file, yields null, so callers cannot tell a missing
-        /// file from an unreadable one.
+        /// With catchExceptions, any failure, including a malformed file, yields null, so callers
+        /// cannot tell a missing file from an unreadable one; without it the failure is thrown.
         /// </summary>
         public static object DeserializeXml(System.Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -681,7 +681,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
                     return null;
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -705,8 +705,8 @@ namespace ElmeTo.Utilities.AppDomainUtils
         }
 
         /// <summary>
-        /// Copy then delete rather than move; any failure is swallowed, and a failed delete can
-        /// leave both files in place.
+        /// Copy then delete rather than move; a failure is thrown to the caller, and a failed
+        /// delete can leave both files in place.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
@@ -721,7 +721,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
             }
             catch (System.Exception)
             {
-                return;
+                throw;
             }
         }
 

@@ -240,9 +240,8 @@ namespace ElmeTo.Utilities.AppDomainUtils
             try
             {
                 string helpUrlValue = ConfigAppDomain.GetHelpUrl();
-                // GetHelpUrl defaults to an empty string, so this check does not skip an unset
-                // URL.
-                if (helpUrlValue != null)
+                // GetHelpUrl defaults to an empty string, so an unset URL is skipped here.
+                if (!string.IsNullOrEmpty(helpUrlValue))
                 {
                     WebUtils.HttpLinkLauncher.OpenLink(helpUrlValue);
                 }
