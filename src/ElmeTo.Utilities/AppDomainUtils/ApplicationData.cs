@@ -22,8 +22,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
             // Correct file name
             FileName = StringUtils.PrepareFileName(FileName);
 
-            string buffer = "";
-            buffer = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            string appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
             string product = Resources.ApplicationData_ProductF57;
             string subProduct = Resources.ApplicationData_SubProductF57;
@@ -46,27 +45,27 @@ namespace ElmeTo.Utilities.AppDomainUtils
             string FilePath = Path.Combine(FileFolder, FileName);
             string FileNameOriginal = Path.GetFileName(FilePath);
             FileFolder = Path.GetDirectoryName(FilePath);
-            string p = Path.Combine(buffer, FileFolder);
+            string folderPath = Path.Combine(appDataFolder, FileFolder);
 
-            if (!Directory.Exists(p))
+            if (!Directory.Exists(folderPath))
             {
                 // Folders are created one level at a time from the split path; this relies on
                 // backslash separators.
                 string[] folders = FileFolder.Split('\\');
-                string dir_Buff = buffer;
+                string currentFolder = appDataFolder;
                 foreach (string folder in folders)
                 {
-                    dir_Buff = Path.Combine(dir_Buff, folder);
+                    currentFolder = Path.Combine(currentFolder, folder);
 
-                    if (!Directory.Exists(dir_Buff))
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(dir_Buff);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
 
             // FileNameOriginal is the name without any subfolder prefix.
-            string FullPath = p + "\\" + FileNameOriginal;
+            string FullPath = folderPath + "\\" + FileNameOriginal;
             if (File.Exists(FullPath))
             {
                 switch (fileExistsAction)
@@ -92,7 +91,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
                                     // "a1.xml", then "a2.xml". The base comes from the full
                                     // FileName, so a subfolder prefix in it is dropped.
                                     string newFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                                    FullPath = Path.Combine(p, newFileName);
+                                    FullPath = Path.Combine(folderPath, newFileName);
                                     index = index + 1;
                                 }
                                 while (File.Exists(FullPath));
@@ -108,7 +107,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                                FullPath = Path.Combine(p, newFileName);
+                                FullPath = Path.Combine(folderPath, newFileName);
                                 index = index + 1;
                             }
                             while (File.Exists(FullPath));
@@ -125,26 +124,25 @@ namespace ElmeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInUserLocal(string Folder, string FileName, ApplicationData.FileExistsAction fileExistsAction)
         {
-            string buffer = "";
-            buffer = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
+            string appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
 
             string FileFolder = Folder;
-            if (!Directory.Exists(Path.Combine(buffer, FileFolder)))
+            if (!Directory.Exists(Path.Combine(appDataFolder, FileFolder)))
             {
                 string[] folders = FileFolder.Split('\\');
-                string dir_Buff = buffer;
+                string currentFolder = appDataFolder;
                 for (int i = 0; i <= folders.Length - 1; i++)
                 {
-                    dir_Buff = dir_Buff + "\\" + folders[i];
+                    currentFolder = currentFolder + "\\" + folders[i];
 
-                    if (!Directory.Exists(dir_Buff))
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(dir_Buff);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
 
-            string FullPath = Path.Combine(Path.Combine(buffer, FileFolder), FileName);
+            string FullPath = Path.Combine(Path.Combine(appDataFolder, FileFolder), FileName);
             if (File.Exists(FullPath) && fileExistsAction == ApplicationData.FileExistsAction.Delete)
             {
                 InputOutputUtilities.DeleteFile(FullPath);
@@ -158,14 +156,12 @@ namespace ElmeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInFolder(string FileName, string Folder, ApplicationData.FileExistsAction fileExistsAction)
         {
-            string buffer = Folder;
-
-            if (!Directory.Exists(buffer))
+            if (!Directory.Exists(Folder))
             {
-                Directory.CreateDirectory(buffer);
+                Directory.CreateDirectory(Folder);
             }
 
-            string FullPath = buffer + "\\" + FileName;
+            string FullPath = Folder + "\\" + FileName;
             if (File.Exists(FullPath))
             {
                 switch (fileExistsAction)
@@ -186,7 +182,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
                                 do
                                 {
                                     string newFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                                    FullPath = Path.Combine(buffer, newFileName);
+                                    FullPath = Path.Combine(Folder, newFileName);
                                     index = index + 1;
                                 }
                                 while (File.Exists(FullPath));
@@ -200,7 +196,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
                             do
                             {
                                 string newFileName = Path.GetFileNameWithoutExtension(FileName) + index.ToString() + Path.GetExtension(FileName);
-                                FullPath = Path.Combine(buffer, newFileName);
+                                FullPath = Path.Combine(Folder, newFileName);
                                 index = index + 1;
                             }
                             while (File.Exists(FullPath));
@@ -225,24 +221,24 @@ namespace ElmeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFolderNameInFolder(string FolderName, string Folder, ApplicationData.FileExistsAction fileExistsAction)
         {
-            string buffer = Path.Combine(Folder, FolderName);
+            string folderPath = Path.Combine(Folder, FolderName);
 
-            if (!Directory.Exists(buffer))
+            if (!Directory.Exists(folderPath))
             {
                 string[] folders = FolderName.Split('\\');
-                string dir_Buff = Folder;
+                string currentFolder = Folder;
                 for (int i = 0; i <= folders.Length - 1; i++)
                 {
-                    dir_Buff = dir_Buff + "\\" + folders[i];
+                    currentFolder = currentFolder + "\\" + folders[i];
 
-                    if (!Directory.Exists(dir_Buff))
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(dir_Buff);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
 
-            return buffer;
+            return folderPath;
         }
 
         /// <summary>
@@ -251,24 +247,23 @@ namespace ElmeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInToolsFolder(string FileName, ApplicationData.FileExistsAction fileExistsAction)
         {
-            string buffer = "";
-            buffer = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            string appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
             string product = Resources.ApplicationData_ProductF57;
             product = ConfigAppDomain.GetValue("ApplicationData_ProductF57", product);
 
-            string FileFolder = Path.Combine(buffer, product);
+            string FileFolder = Path.Combine(appDataFolder, product);
             if (!Directory.Exists(FileFolder))
             {
                 string[] folders = product.Split('\\');
-                string dir_Buff = buffer;
+                string currentFolder = appDataFolder;
                 for (int i = 0; i <= folders.Length - 1; i++)
                 {
-                    dir_Buff = dir_Buff + "\\" + folders[i];
+                    currentFolder = currentFolder + "\\" + folders[i];
 
-                    if (!Directory.Exists(dir_Buff))
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(dir_Buff);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
@@ -325,8 +320,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetApplicationDataAndToolFolder()
         {
-            string buffer = "";
-            buffer = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            string appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
             string product = Resources.ApplicationData_ProductF57;
             string subProduct = Resources.ApplicationData_SubProductF57;
@@ -337,7 +331,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
             subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductF57_HACK", subProduct);
 
             string FileFolder = Path.Combine(product, subProduct);
-            string FilePath = Path.Combine(buffer, FileFolder);
+            string FilePath = Path.Combine(appDataFolder, FileFolder);
 
             return FilePath;
         }
@@ -358,14 +352,13 @@ namespace ElmeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetApplicationDataAndToolFolder(string toolName, bool createIfNotExist = false)
         {
-            string buffer = "";
-            buffer = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            string appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
             string product = Resources.ApplicationData_ProductF57;
             product = ConfigAppDomain.GetValue("ApplicationData_ProductF57", product);
 
             string FileFolder = Path.Combine(product, toolName);
-            string FilePath = Path.Combine(buffer, FileFolder);
+            string FilePath = Path.Combine(appDataFolder, FileFolder);
 
             if (createIfNotExist)
             {
@@ -384,24 +377,22 @@ namespace ElmeTo.Utilities.AppDomainUtils
         /// </summary>
         public static string GetApplicationDataAndToolFolder(string t4rName, string toolWithVersionName)
         {
-            string buffer = "";
-            buffer = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            string appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
             string FileFolder = Path.Combine(t4rName, toolWithVersionName);
-            string FilePath = Path.Combine(buffer, FileFolder);
+            string FilePath = Path.Combine(appDataFolder, FileFolder);
 
             return FilePath;
         }
 
         public static string GetApplicationData()
         {
-            string buffer = "";
-            buffer = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            string appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
             string product = Resources.ApplicationData_ProductF57;
             product = ConfigAppDomain.GetValue("ApplicationData_ProductF57", product);
 
-            return Path.Combine(buffer, product);
+            return Path.Combine(appDataFolder, product);
         }
 
         /// <summary>
@@ -423,8 +414,8 @@ namespace ElmeTo.Utilities.AppDomainUtils
         public static string GetFolderPath(string productFolder, string subProductFolder)
         {
             string relativePath = Path.Combine(productFolder, subProductFolder);
-            string buffer = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            return Path.Combine(buffer, relativePath);
+            string appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            return Path.Combine(appDataFolder, relativePath);
         }
 
         public enum FileExistsAction
@@ -440,28 +431,28 @@ namespace ElmeTo.Utilities.AppDomainUtils
         public static void SerializeXml(object oSerializationObject, string sFileName)
         {
             // Any earlier file of the same name is deleted first so the XML is written fresh.
-            string buffer1 = GetFileName(sFileName, FileExistsAction.Delete);
-            Serializer.SerializeXml(oSerializationObject, buffer1);
+            string filePath = GetFileName(sFileName, FileExistsAction.Delete);
+            Serializer.SerializeXml(oSerializationObject, filePath);
         }
 
         public static void SerializeXml(object oSerializationObject, string sFileName, string productFolder, string subProductFolder)
         {
             string relativePath = Path.Combine(productFolder, subProductFolder);
-            string buffer = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            string appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
-            string full = Path.Combine(buffer, relativePath);
+            string full = Path.Combine(appDataFolder, relativePath);
 
             if (!Directory.Exists(full))
             {
                 string[] folders = relativePath.Split('\\');
-                string dir_Buff = buffer;
+                string currentFolder = appDataFolder;
                 foreach (string folder in folders)
                 {
-                    dir_Buff = dir_Buff + "\\" + folder;
+                    currentFolder = currentFolder + "\\" + folder;
 
-                    if (!Directory.Exists(dir_Buff))
+                    if (!Directory.Exists(currentFolder))
                     {
-                        Directory.CreateDirectory(dir_Buff);
+                        Directory.CreateDirectory(currentFolder);
                     }
                 }
             }
@@ -482,10 +473,10 @@ namespace ElmeTo.Utilities.AppDomainUtils
 
         public static object DeserializeXml(System.Type oSerializationClass, string sFileName)
         {
-            string buffer1 = GetFileName(sFileName, FileExistsAction.None);
-            if (File.Exists(buffer1))
+            string filePath = GetFileName(sFileName, FileExistsAction.None);
+            if (File.Exists(filePath))
             {
-                return Serializer.DeserializeXml(oSerializationClass, buffer1);
+                return Serializer.DeserializeXml(oSerializationClass, filePath);
             }
             else
             {
@@ -575,10 +566,10 @@ namespace ElmeTo.Utilities.AppDomainUtils
         /// </summary>
         public static bool CheckWritePermissionsInApplicationDataFolder()
         {
-            string buffer = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
+            string appDataFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
             string FileFolder = Path.Combine(Resources.ApplicationData_ProductF57, Resources.ApplicationData_SubProductF57);
-            string dirPath = Path.Combine(buffer, FileFolder);
+            string dirPath = Path.Combine(appDataFolder, FileFolder);
 
             string FilePath = dirPath + "\\" + ("test_Permissions.txt");
             if (Directory.Exists(dirPath))
@@ -607,7 +598,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
             {
                 // When the tool folder does not yet exist, the application data root is tested
                 // instead.
-                FilePath = buffer + "\\" + ("test_Permissions.txt");
+                FilePath = appDataFolder + "\\" + ("test_Permissions.txt");
                 try
                 {
                     using (FileStream fs = new FileStream(FilePath, FileMode.Create))
@@ -671,10 +662,10 @@ namespace ElmeTo.Utilities.AppDomainUtils
         {
             try
             {
-                string buffer1 = GetFileName(sFileName, FileExistsAction.None);
-                if (File.Exists(buffer1))
+                string filePath = GetFileName(sFileName, FileExistsAction.None);
+                if (File.Exists(filePath))
                 {
-                    return Serializer.DeserializeXml(oSerializationClass, buffer1);
+                    return Serializer.DeserializeXml(oSerializationClass, filePath);
                 }
                 else
                 {
@@ -710,19 +701,12 @@ namespace ElmeTo.Utilities.AppDomainUtils
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
-            try
-            {
-                string oldFullName = GetFileName(pathOld, FileExistsAction.None);
-                string newFullName = GetFileName(pathNew, FileExistsAction.Delete);
-                // Copy to new file
-                File.Copy(oldFullName, newFullName);
-                // Delete old file
-                File.Delete(oldFullName);
-            }
-            catch (System.Exception)
-            {
-                throw;
-            }
+            string oldFullName = GetFileName(pathOld, FileExistsAction.None);
+            string newFullName = GetFileName(pathNew, FileExistsAction.Delete);
+            // Copy to new file
+            File.Copy(oldFullName, newFullName);
+            // Delete old file
+            File.Delete(oldFullName);
         }
 
         public static void SerializeXmlWithPath(object oSerializationObject, string fullPath)
@@ -816,8 +800,8 @@ namespace ElmeTo.Utilities.AppDomainUtils
             // handles patching changes (libraryPath) or multiple versions (displayname)
             foreach (System.Collections.Generic.KeyValuePair<string, string> keyValuePair in LibraryPathList)
             {
-                string key = keyValuePair.Key.ToString();
-                string value = keyValuePair.Value.ToString();
+                string key = keyValuePair.Key;
+                string value = keyValuePair.Value;
 
                 // key got found
                 if (key.Equals(displayName))
@@ -857,26 +841,26 @@ namespace ElmeTo.Utilities.AppDomainUtils
             {                
                 IDictionary<string, string> dict = application.ControlledApplication.GetLibraryPaths();
 
-                string d = "T4B " + displayName;
-                bool flag = false;
+                string prefixedName = "T4B " + displayName;
+                bool removed = false;
                 if (dict.ContainsKey(displayName))
                 {
                     dict.Remove(displayName);
-                    flag = true;
+                    removed = true;
                 }
-                if (dict.ContainsKey(d))
+                if (dict.ContainsKey(prefixedName))
                 {
-                    dict.Remove(d);
-                    flag = true;
+                    dict.Remove(prefixedName);
+                    removed = true;
                 }
-                d = "T4R " + displayName;
-                if (dict.ContainsKey(d))
+                prefixedName = "T4R " + displayName;
+                if (dict.ContainsKey(prefixedName))
                 {
-                    dict.Remove(d);
-                    flag = true;
+                    dict.Remove(prefixedName);
+                    removed = true;
                 }
 
-                if (flag)
+                if (removed)
                 {
                     application.ControlledApplication.SetLibraryPaths(dict);
                 }

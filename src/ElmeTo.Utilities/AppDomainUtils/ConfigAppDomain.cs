@@ -16,7 +16,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF57.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF57.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -32,7 +32,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF57.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF57.LibraryPath", "");
         }
 
         // Domain initialization
@@ -51,7 +51,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("ElmeTo.Domain.LibraryPath", "").ToString();
+                return GetValue("ElmeTo.Domain.LibraryPath", "");
             }
             catch
             {
@@ -67,7 +67,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             { }
@@ -81,8 +81,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
         {
             try
             {
-                AppDomain currentDomain = AppDomain.CurrentDomain;
-                currentDomain.SetData(code, value);
+                AppDomain.CurrentDomain.SetData(code, value);
             }
             catch
             {
@@ -97,11 +96,10 @@ namespace ElmeTo.Utilities.AppDomainUtils
         {            
             try
             {
-                AppDomain currentDomain = AppDomain.CurrentDomain;
-                object t = currentDomain.GetData(code);
-                if (t != null)
+                object value = AppDomain.CurrentDomain.GetData(code);
+                if (value != null)
                 {
-                    return t.ToString();
+                    return value.ToString();
                 }
                 else
                 {
@@ -197,7 +195,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF57.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF57.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -207,12 +205,12 @@ namespace ElmeTo.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF57.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF57.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF57.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF57.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -222,7 +220,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF57.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF57.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -232,7 +230,7 @@ namespace ElmeTo.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsF57.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsF57.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()

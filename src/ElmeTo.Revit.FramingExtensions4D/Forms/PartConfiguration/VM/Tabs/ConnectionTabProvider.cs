@@ -11,7 +11,7 @@ namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
     public class ConnectionTabProvider : MouseMoveChangeImageTabBase
     {
         /// <summary>
-        /// Read nowhere in the shown code.
+        /// Not read by the tab itself.
         /// </summary>
         public bool IsModification { get; set; }
 

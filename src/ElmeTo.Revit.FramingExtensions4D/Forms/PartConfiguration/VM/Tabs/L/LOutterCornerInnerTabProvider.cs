@@ -11,7 +11,7 @@ namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.L;
 public class LOutterCornerInnerTabProvider : MouseMoveChangeImageTabBase
 {
     /// <summary>
-    /// Read nowhere in the shown code. The tab uses the same TAG as the other corner tabs and loads
+    /// Not read by the tab itself. The tab uses the same TAG as the other corner tabs and loads
     /// its images from Outer-Corner-Inner-Sheating.
     /// </summary>
     public bool IsModification { get; set; }

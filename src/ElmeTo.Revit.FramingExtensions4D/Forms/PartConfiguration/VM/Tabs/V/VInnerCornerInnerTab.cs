@@ -13,7 +13,7 @@ namespace ElmeTo.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.V
     public class VInnerCornerInnerTab : MouseMoveChangeImageTabBase
     {
         /// <summary>
-        /// Read nowhere in the shown code.
+        /// Not read by the tab itself.
         /// </summary>
         public bool IsModification { get; set; }
 
