@@ -15,30 +15,30 @@ namespace ElmeTo.Revit.FramingExtensions4D.Classes.WorkShop
                 {
                     if (tryToSetOtherNameIfFailedToSetPassedOne)
                     {
-                        string name5suffix = name;
-                        string baseSuffix = name5suffix;
+                        string nameWithSuffix = name;
+                        string baseSuffix = nameWithSuffix;
                         while (baseSuffix.Length > 1 && char.IsDigit(baseSuffix[baseSuffix.Length - 1])) baseSuffix = baseSuffix.Substring(0, baseSuffix.Length - 1);
                         for (int k = 1; k <= 50; k++)
                         {
                             try
                             {
-                                view.SetViewName(viewNamePrefix + name5suffix);
+                                view.SetViewName(viewNamePrefix + nameWithSuffix);
                                 // The name is checked by reading it back, not only by the absence
                                 // of an exception.
-                                if (view.GetViewName() == viewNamePrefix + name5suffix) break;
+                                if (view.GetViewName() == viewNamePrefix + nameWithSuffix) break;
                                 else
                                 {
                                     // A space is added before the counter, so base "Section" with
                                     // k = 2 gives "Section 2".
                                     if (baseSuffix[baseSuffix.Length - 1] != ' ') baseSuffix += " ";
-                                    name5suffix = baseSuffix + k.ToString();
+                                    nameWithSuffix = baseSuffix + k.ToString();
                                 }
                             }
                             catch
                             {
                                 // After an exception the counter is appended directly to the
                                 // requested name with no space, e.g. "Plan" gives "Plan1".
-                                name5suffix = name + k.ToString();
+                                nameWithSuffix = name + k.ToString();
                             }
                         }
                     }

@@ -8,8 +8,8 @@ namespace ElmeTo.Revit.FramingExtensions4D.Frame.Layers;
 /// </summary>
 public enum FramingConfigurationLinkWithLayer
 {
-    [LocalizationKeyAttribute("globalCaptionFixed", "Fixed")]
+    [LocalizationKey("globalCaptionFixed", "Fixed")]
     Fixed = 0,
-    [LocalizationKeyAttribute("globalCaptionVariable", "Variable")]
+    [LocalizationKey("globalCaptionVariable", "Variable")]
     Variable = 1
 }

@@ -59,7 +59,7 @@ namespace ElmeTo.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
         /// Конструктор
         /// </summary>
         /// <param name="commonTypeInfo"></param>
-        public OriginalTypeInfoNotFoundInCurrentProject(ElmeTo.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+        public OriginalTypeInfoNotFoundInCurrentProject(SerializedType commonTypeInfo)
         {
             TypeName = commonTypeInfo.TypeName;
             TypeFamilyName = commonTypeInfo.TypeFamilyName;
@@ -112,7 +112,7 @@ namespace ElmeTo.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
         /// </summary>
         /// <param name="commonTypeInfo"></param>
         /// <returns></returns>
-        public bool IsEqaulTo(ElmeTo.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+        public bool IsEqaulTo(SerializedType commonTypeInfo)
         {
             if (commonTypeInfo is null)
                 return false;

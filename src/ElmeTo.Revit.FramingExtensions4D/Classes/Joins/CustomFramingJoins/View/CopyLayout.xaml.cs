@@ -17,9 +17,9 @@ public partial class CopyLayout
   {
     // SelectedLayout stays null when nothing or a non-layout item is selected, yet the dialog
     // still returns true, so callers must check for null.
-    if (ConfigurationsListBox.SelectedItem is CustomConnectionBaseBase)
+    if (ConfigurationsListBox.SelectedItem is CustomConnectionBaseBase layout)
     {
-      SelectedLayout = ConfigurationsListBox.SelectedItem as CustomConnectionBaseBase;
+      SelectedLayout = layout;
     }
     // Setting DialogResult closes a ShowDialog window.
     DialogResult = true;

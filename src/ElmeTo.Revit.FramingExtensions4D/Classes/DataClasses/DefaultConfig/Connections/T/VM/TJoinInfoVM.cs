@@ -37,11 +37,11 @@ public class TJoinInfoVM : RotatableConnectionBaseVM
     /// non-default connections also get a wall-type mapping entry.
     /// </summary>
     public void CreateRuleParameters(TConnectionConfigAndSelectedWallTypes tConnection, TConnectionConfigAndSelectedWallTypesVm wallTypesVm,
-        DefaultFrameInfo dfi, Document doc2, BeamTypesCahce beamCache2, ConfigurationType ct2, IGetRepositoryWithMaybe<HostObjAttributesInfoExtended> availableWallTypesRepo)
+        DefaultFrameInfo dfi, Document doc, BeamTypesCahce beamCache, ConfigurationType configurationType, IGetRepositoryWithMaybe<HostObjAttributesInfoExtended> availableWallTypesRepo)
     {
-        var c = dfi.DefaultWallFrame;
+        var defaultWallFrame = dfi.DefaultWallFrame;
         StructuralMaterialType materialType = GLOBAL_STATE.GetCurrentStructuralMaterialType();
-        Init(doc2, beamCache2, ct2, tConnection.TConfiguration, materialType, FramingJoins.JoinTypes.WallJoinType.T, false);
+        Init(doc, beamCache, configurationType, tConnection.TConfiguration, materialType, FramingJoins.JoinTypes.WallJoinType.T, false);
 
         // Only non-default connections carry a wall-type mapping, so the default connection
         // applies to every wall type.
@@ -54,9 +54,9 @@ public class TJoinInfoVM : RotatableConnectionBaseVM
                 
         // The T-join type of the default wall frame decides which side-stud offset and blocking
         // fields start visible.
-        var isBlockingAndDistance_ = TJoinConfigurationBase.IsBlockingAndDistance(c.TJoinType);
-        CreateSideStudOffsetRuleParameters(Localization.GetString("globalCaptionSideStudOffset"), isBlockingAndDistance_, "");
-        CreateBlockRuleParameters(isBlockingAndDistance_, false);
+        var isBlockingAndDistance = TJoinConfigurationBase.IsBlockingAndDistance(defaultWallFrame.TJoinType);
+        CreateSideStudOffsetRuleParameters(Localization.GetString("globalCaptionSideStudOffset"), isBlockingAndDistance, "");
+        CreateBlockRuleParameters(isBlockingAndDistance, false);
         // No frame info is passed here, unlike the overload that takes a frame.
         CreateLinkToWallRuleParameters(null, false, true);
     }
@@ -86,7 +86,7 @@ public class TJoinInfoVM : RotatableConnectionBaseVM
     /// Ignores both arguments and refreshes the same three parameter groups as the parameterless
     /// overload.
     /// </summary>
-    public void UpdateFromRuleParameters(TJoinInfo tJoinInfooo,Document doc)
+    public void UpdateFromRuleParameters(TJoinInfo tJoinInfo,Document doc)
     {
         UpdateLinkToWallRuleParameters();
         UpdateSideStudOffsetRuleParameters();
@@ -97,13 +97,13 @@ public class TJoinInfoVM : RotatableConnectionBaseVM
     /// Builds parameters for a specific T join rather than the default configuration; the last Init
     /// argument is true here and false in the default-config path.
     /// </summary>
-    internal void CreateRuleParameters(TJoinInfo tJoinInfooo, Document doc2, TotalFrame frame, BeamTypesCahce beamCache2, ConfigurationType ct2)
+    internal void CreateRuleParameters(TJoinInfo tJoinInfo, Document doc, TotalFrame frame, BeamTypesCahce beamCache, ConfigurationType configurationType)
     {
         StructuralMaterialType materialType = GLOBAL_STATE.GetCurrentStructuralMaterialType();
-        Init(doc2, beamCache2, ct2, tJoinInfooo.ConnectionConfig, materialType, FramingJoins.JoinTypes.WallJoinType.T, true);
-        var isBlockingAndDistance_ = TJoinConfigurationBase.IsBlockingAndDistance(tJoinInfooo.JoinType);
-        CreateSideStudOffsetRuleParameters(Localization.GetString("globalCaptionSideStudOffset"), isBlockingAndDistance_, "");
-        CreateBlockRuleParameters(isBlockingAndDistance_, false);
+        Init(doc, beamCache, configurationType, tJoinInfo.ConnectionConfig, materialType, FramingJoins.JoinTypes.WallJoinType.T, true);
+        var isBlockingAndDistance = TJoinConfigurationBase.IsBlockingAndDistance(tJoinInfo.JoinType);
+        CreateSideStudOffsetRuleParameters(Localization.GetString("globalCaptionSideStudOffset"), isBlockingAndDistance, "");
+        CreateBlockRuleParameters(isBlockingAndDistance, false);
         CreateLinkToWallRuleParameters(frame.DefaultFrameInfo, false, true);
     }
 
@@ -123,9 +123,9 @@ public class TJoinInfoVM : RotatableConnectionBaseVM
                     // The enum is parsed from the parameter's string value; a name that does not
                     // parse throws and is swallowed by the empty catch, so visibility stays
                     // unchanged.
-                    JoinTypeInfo jti = TJoinConfigurationBase.IsBlockingAndDistance((FramingJoins.JoinTypes.TJoinType)Enum.Parse(typeof(FramingJoins.JoinTypes.TJoinType), rpe.GetValueString()));
-                    SetSideStudOffsetRuleParametersVisibility(jti, FrameEndType._0Y0X0Z);
-                    SetBlockingRuleParametersVisibility(jti);
+                    JoinTypeInfo joinTypeInfo = TJoinConfigurationBase.IsBlockingAndDistance((FramingJoins.JoinTypes.TJoinType)Enum.Parse(typeof(FramingJoins.JoinTypes.TJoinType), rpe.GetValueString()));
+                    SetSideStudOffsetRuleParametersVisibility(joinTypeInfo, FrameEndType._0Y0X0Z);
+                    SetBlockingRuleParametersVisibility(joinTypeInfo);
                 }
             }
             catch
