@@ -13,7 +13,7 @@ using ElmeTo.Utilities.AppDomainUtils;
 namespace ElmeTo.Example
 {
     /// <summary>
-    /// Does the host's part: builds a small stand-in document and calls a few library jobs.
+    /// Does the host's part: builds a small stand-in document and calls a few library functions.
     /// </summary>
     public static class Program
     {

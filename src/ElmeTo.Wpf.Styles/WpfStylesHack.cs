@@ -3,7 +3,7 @@ using System.Windows.Controls;
 
 namespace ElmeTo.Wpf.Styles
 {
-  public class WpfStylesHack
+    public class WpfStylesHack
     {
         public WpfStylesHack()
         {
